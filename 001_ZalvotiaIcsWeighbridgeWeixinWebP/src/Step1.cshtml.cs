@@ -1,0 +1,61 @@
+using System;
+using System.Threading.Tasks;
+using Zalvotia.Ics.Weighbridge.Records;
+using Zalvotia.Ics.Weighbridge.Records.Dtos;
+using Zalvotia.Ics.Weighbridge.WeixinWeb.Pages.Weixin.Weighbridge.Form.ViewModels;
+using Microsoft.AspNetCore.Mvc;
+using Volo.Abp.AspNetCore.Mvc.UI.RazorPages;
+using Volo.Abp.Data;
+
+namespace Zalvotia.Ics.Weighbridge.WeixinWeb.Pages.Weixin.Weighbridge.Form
+{
+    public class Step1Model : WeighbridgeFormPageModel
+    {
+        private readonly IWeighbridgeRecordAppService _service;
+        private readonly IDataFilter _dataFilter;
+
+        [HiddenInput]
+        [BindProperty(SupportsGet = true)]
+        public Guid Id { get; set; }
+
+
+        [BindProperty]
+        public Step1WeighbridgeRecordViewModel ViewModel { get; set; }
+
+        public Step1Model(IWeighbridgeRecordAppService service, IDataFilter dataFilter)
+        {
+            _service = service;
+            _dataFilter = dataFilter;
+        }
+
+        public async Task OnGetAsync()
+        {
+            await InitAsync();
+            using (CurrentTenant.Change(TenantId))
+            {
+                var x = await _service.GetAsync(Id);
+
+                ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(x);
+            }
+
+        }
+
+        public async Task<IActionResult> OnPostAsync()
+        {
+            var x = new UpdateWeighbridgeRecordDto
+            {
+                DriverPhone = ViewModel.DriverPhone,
+                GoodsName = ViewModel.GoodsName,
+                ForwardingUnit = ViewModel.ForwardingUnit,
+                ReceivingUnit = ViewModel.ReceivingUnit,
+                State = WeighbridgeRecordStateEnum.Submitted
+            };
+
+            var dto = await _service.UpdateAsync(Id, x);
+
+
+            ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(dto);
+            return Redirect("/Weixin/Weighbridge/Form/Success");
+        }
+    }
+}
