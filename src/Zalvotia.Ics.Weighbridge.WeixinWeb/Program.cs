@@ -8,9 +8,7 @@ builder.Services.AddAbpStandIn()
     .AddScoped<IWeighbridgeRecordAppService, WeighbridgeRecordAppService>();
 var app = builder.Build();
 using (var scope = app.Services.CreateScope())
-{
     scope.ServiceProvider.GetRequiredService<WeighbridgeDbContext>().Database.EnsureCreated();
-}
 app.UseMultiTenancy();
 app.MapRazorPages();
 app.Run();

@@ -13,7 +13,7 @@ public class AbpCardTagHelper : TagHelper
 {
     public override void Process(TagHelperContext context, TagHelperOutput output)
     {
-        output.AddClass(context.TagName["abp-".Length..], HtmlEncoder.Default);
+        output.AddClass(context.TagName[4..], HtmlEncoder.Default);
         output.TagName = "div";
     }
 }

@@ -1,5 +1,4 @@
 // ABP Framework stand-in: the page layout.
-
 namespace Volo.Abp.AspNetCore.Mvc.UI.Layout;
 
 public interface IPageLayout

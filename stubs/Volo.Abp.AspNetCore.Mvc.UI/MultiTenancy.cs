@@ -1,11 +1,7 @@
 // ABP Framework stand-in: the current tenant.
-
 namespace Volo.Abp.MultiTenancy;
 
-public interface IMultiTenant
-{
-    Guid? TenantId { get; }
-}
+public interface IMultiTenant;
 
 public interface ICurrentTenant
 {

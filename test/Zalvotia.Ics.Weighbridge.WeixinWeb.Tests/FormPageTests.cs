@@ -1,7 +1,6 @@
 using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
-using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using Zalvotia.Ics.Weighbridge.Records;
@@ -28,11 +27,11 @@ public class FormPageTests : IClassFixture<WebApplicationFactory<Program>>
         return record;
     }
 
-    private async Task<HttpResponseMessage> PostFormAsync(string page, WeighbridgeRecord record)
+    private async Task<HttpResponseMessage> PostFormAsync(string page, WeighbridgeRecord record, Guid? tenant)
     {
-        var query = $"?Id={record.Id}&__tenant={record.TenantId}";
-        var form = await _client.GetStringAsync(Form + "Step1" + query);
-        var response = await _client.PostAsync(Form + page + query, new FormUrlEncodedContent(
+        var query = $"?Id={record.Id}&__tenant=";
+        var form = await _client.GetStringAsync(Form + "Step1" + query + record.TenantId);
+        var response = await _client.PostAsync(Form + page + query + tenant, new FormUrlEncodedContent(
         [
             new("__RequestVerificationToken", Regex.Match(form, "Token\" type=\"hidden\" value=\"([^\"]+)").Groups[1].Value),
             new("ViewModel.DriverPhone", "138"),
@@ -56,7 +55,8 @@ public class FormPageTests : IClassFixture<WebApplicationFactory<Program>>
     [Fact]
     public async Task Step1Post_SavesTheFormAndRedirectsToSuccess()
     {
-        Assert.Equal(Form + "Success", (await PostFormAsync("Step1", Add())).Headers.Location?.ToString());
+        var record = Add();
+        Assert.Equal(Form + "Success", (await PostFormAsync("Step1", record, record.TenantId)).Headers.Location?.ToString());
     }
 
     [Fact]
@@ -70,7 +70,7 @@ public class FormPageTests : IClassFixture<WebApplicationFactory<Program>>
     [Fact]
     public async Task Step2Post_SavesThePostedFieldsAndShowsTheResult()
     {
-        Assert.Contains("Coal", await (await PostFormAsync("Step2", Add())).Content.ReadAsStringAsync());
+        Assert.Contains("Coal", await (await PostFormAsync("Step2", Add(), null)).Content.ReadAsStringAsync());
     }
 
     [Theory]

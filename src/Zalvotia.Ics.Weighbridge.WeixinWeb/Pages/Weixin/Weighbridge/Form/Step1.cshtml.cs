@@ -51,10 +51,14 @@ namespace Zalvotia.Ics.Weighbridge.WeixinWeb.Pages.Weixin.Weighbridge.Form
                 State = WeighbridgeRecordStateEnum.Submitted
             };
 
-            var dto = await _service.UpdateAsync(Id, x);
+            await InitAsync();
+            using (CurrentTenant.Change(TenantId))
+            {
+                var dto = await _service.UpdateAsync(Id, x);
 
 
-            ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(dto);
+                ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(dto);
+            }
             return Redirect("/Weixin/Weighbridge/Form/Success");
         }
     }

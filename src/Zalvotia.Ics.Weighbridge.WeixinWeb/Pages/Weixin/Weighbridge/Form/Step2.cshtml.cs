@@ -48,10 +48,13 @@ namespace Zalvotia.Ics.Weighbridge.WeixinWeb.Pages.Weixin.Weighbridge.Form
                 State = WeighbridgeRecordStateEnum.Submitted
             };
 
-            var dto = await _service.UpdateAsync(Id, x);
+            using (_dataFilter.Disable<IMultiTenant>())
+            {
+                var dto = await _service.UpdateAsync(Id, x);
 
 
-            ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(dto);
+                ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(dto);
+            }
         }
     }
 }

@@ -6,9 +6,5 @@ public abstract class WeighbridgeFormPageModel : AbpPageModel
 {
     public Guid? TenantId { get; set; }
 
-    protected Task InitAsync()
-    {
-        TenantId = CurrentTenant.Id;
-        return Task.CompletedTask;
-    }
+    protected Task InitAsync() => Task.FromResult(TenantId = CurrentTenant.Id);
 }
