@@ -33,9 +33,7 @@ namespace Zalvotia.Ics.Weighbridge.WeixinWeb.Pages.Weixin.Weighbridge.Form
             await InitAsync();
             using (CurrentTenant.Change(TenantId))
             {
-                var x = await _service.GetAsync(Id);
-
-                ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(x);
+                ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(await _service.GetAsync(Id));
             }
 
         }

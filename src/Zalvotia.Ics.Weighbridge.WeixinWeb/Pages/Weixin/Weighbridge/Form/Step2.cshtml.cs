@@ -31,9 +31,7 @@ namespace Zalvotia.Ics.Weighbridge.WeixinWeb.Pages.Weixin.Weighbridge.Form
 
             using (_dataFilter.Disable<IMultiTenant>())
             {
-                var x=await _service.GetAsync(Id);
-
-                ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(x);
+                ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(await _service.GetAsync(Id));
             }
         }
 
