@@ -40,7 +40,7 @@ namespace Zalvotia.Ics.Weighbridge.WeixinWeb.Pages.Weixin.Weighbridge.Form
 
         public async Task<IActionResult> OnPostAsync()
         {
-            var x = new UpdateWeighbridgeRecordDto
+            var input = new UpdateWeighbridgeRecordDto
             {
                 DriverPhone = ViewModel.DriverPhone,
                 GoodsName = ViewModel.GoodsName,
@@ -52,7 +52,7 @@ namespace Zalvotia.Ics.Weighbridge.WeixinWeb.Pages.Weixin.Weighbridge.Form
             await InitAsync();
             using (CurrentTenant.Change(TenantId))
             {
-                var dto = await _service.UpdateAsync(Id, x);
+                var dto = await _service.UpdateAsync(Id, input);
 
 
                 ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(dto);

@@ -37,7 +37,7 @@ namespace Zalvotia.Ics.Weighbridge.WeixinWeb.Pages.Weixin.Weighbridge.Form
 
         public async Task OnPostAsync()
         {
-            var x = new UpdateWeighbridgeRecordDto
+            var input = new UpdateWeighbridgeRecordDto
             {
                 DriverPhone = ViewModel.DriverPhone,
                 GoodsName = ViewModel.GoodsName,
@@ -48,7 +48,7 @@ namespace Zalvotia.Ics.Weighbridge.WeixinWeb.Pages.Weixin.Weighbridge.Form
 
             using (_dataFilter.Disable<IMultiTenant>())
             {
-                var dto = await _service.UpdateAsync(Id, x);
+                var dto = await _service.UpdateAsync(Id, input);
 
 
                 ViewModel = ObjectMapper.Map<WeighbridgeRecordDto, Step1WeighbridgeRecordViewModel>(dto);
