@@ -6,5 +6,9 @@ public abstract class WeighbridgeFormPageModel : AbpPageModel
 {
     public Guid? TenantId { get; set; }
 
-    protected Task InitAsync() => Task.FromResult(TenantId = CurrentTenant.Id);
+    protected Task InitAsync()
+    {
+        TenantId = CurrentTenant.Id;
+        return Task.CompletedTask;
+    }
 }
